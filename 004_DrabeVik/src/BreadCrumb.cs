@@ -3,7 +3,7 @@ using System.Collections.Generic;
 
 namespace DrabeVik
 {
-    public enum BreadCrumbState { Visited, Current, NotVisited }
+    public enum BreadCrumbState { Visited, Current, NotVisited, NotRequired }
 
     public class BreadCrumb
     {
