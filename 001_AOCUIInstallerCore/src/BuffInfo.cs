@@ -40,8 +40,8 @@ namespace AOC_UI_Installer_Core
             {
                 string rep;
 
-                // Only the first BuffListView element is edited, and Replace then swaps every
-                // element of that pattern for the edited one.
+                // Only the first BuffListView element is edited, and only that one is replaced
+                // below; any later BuffListView stays as it was.
                 Regex buffListReg = new Regex(@"<BuffListView(?<BuffList>.+?)/>", RegexOptions.Singleline);
                 string buffListStr = buffListReg.Match(content).Groups["BuffList"].Value;
 
@@ -78,7 +78,7 @@ namespace AOC_UI_Installer_Core
 
 
 
-                content = buffListReg.Replace(content, buffListStr);
+                content = buffListReg.Replace(content, buffListStr, 1);
 
                 sw.Write(content);
                 sw.Flush();

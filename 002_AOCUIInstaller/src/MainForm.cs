@@ -358,6 +358,7 @@ namespace AOC_UI_Installer
                 
                 this.cbBarSize.DataSource = installerXml.Sizes;
                 this.cbBarSize.DisplayMember = "Name";
+                this.cbBarSize.SelectedIndex = installerXml.DefaultBarIdx;
 
                 if (installerXml.OptionGroups.Count > 0)
                 {

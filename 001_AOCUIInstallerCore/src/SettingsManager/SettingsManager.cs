@@ -76,6 +76,12 @@ namespace SettingsManager
         public void SaveSettings() 
         {
             XmlNode applicationNode = FindApplicationNode();
+            // An application's first save gives it its own settings node under the root.
+            if (applicationNode == null)
+            {
+                applicationNode = document.CreateElement("settings");
+                document.DocumentElement.AppendChild(applicationNode);
+            }
             // RemoveAll drops attributes as well as children, so the application attribute has to
             // be added back below.
             applicationNode.RemoveAll();
