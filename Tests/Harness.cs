@@ -1,9 +1,12 @@
 using System;
 using System.Collections.Generic;
+using System.Configuration;
 using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
 using System.Linq;
+using System.Net;
+using System.Net.Sockets;
 using System.Reflection;
 using System.Windows.Forms;
 using AOC_UI_Installer;
@@ -117,13 +120,13 @@ namespace AOCUIInstaller.Tests
 
         public static object Setting(string name, object value)
         {
-            Type settings = typeof(MainForm).Assembly.GetType("AOC_UI_Installer.Properties.Settings");
-            object instance = settings.GetProperty("Default").GetValue(null);
+            ApplicationSettingsBase settings = (ApplicationSettingsBase)typeof(MainForm).Assembly
+                .GetType("AOC_UI_Installer.Properties.Settings").GetProperty("Default").GetValue(null);
             if (value != null)
             {
-                settings.GetProperty(name).SetValue(instance, value);
+                settings[name] = value;
             }
-            return settings.GetProperty(name).GetValue(instance);
+            return settings[name];
         }
 
         /// <summary>
@@ -184,7 +187,8 @@ namespace AOCUIInstaller.Tests
     }
 
     /// <summary>
-    /// The log service's local replacement, on the port of the program's setting.
+    /// The log service's local replacement on a free port, which the program's setting then
+    /// names; a MainForm made after it logs there.
     /// </summary>
     internal sealed class Service : IDisposable
     {
@@ -193,7 +197,11 @@ namespace AOCUIInstaller.Tests
 
         public Service()
         {
-            int port = new Uri((string)Harness.Setting("AOC_UI_Installer_dk_caltaro_logws_LogService", null)).Port;
+            TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
+            probe.Start();
+            int port = ((IPEndPoint)probe.LocalEndpoint).Port;
+            probe.Stop();
+            Harness.Setting("AOC_UI_Installer_dk_caltaro_logws_LogService", "http://localhost:" + port + "/LogService.asmx");
             this.stub = new LogServiceStub.LogServiceStub(port, this.Rules, Path.Combine(this.Rules, "log.txt"));
             this.stub.Start();
         }

@@ -95,9 +95,10 @@ namespace AOCUIInstaller.Tests
         {
             string game = NewGame();
             string zip = Zip("RemoteUI_3.zip", "big/Views/HUD/HUDView.xml", Hud);
+            Service service = new Service();
             using (MainForm form = Start(game))
             {
-                using (Service service = new Service())
+                using (service)
                 {
                     Write(service.Rules, "RemoteUI_3.xml", "<install name=\"Remote UI\"><corefiles/><options><option name=\"Big\" path=\"big\"/></options></install>");
                     Load(form, zip);
