@@ -145,6 +145,37 @@ namespace AOCUIInstaller.Tests
         }
 
         [Fact]
+        public void InstallStopsAtARuleThatPointsOutsideTheGameFolder()
+        {
+            string game = NewGame();
+            string rules = "<install name=\"Bad\"><corefiles><corefile path=\"core\" topath=\"..\\Elsewhere\"/></corefiles>"
+                + "<options><option name=\"All\" path=\"\"/></options></install>";
+            using (MainForm form = Start(game))
+            {
+                Load(form, Zip("Bad_1.zip", "AOCUIInstaller.xml", rules, "core/core.txt", "core"));
+                using (Dialogs dialogs = new Dialogs(Press("OK")))
+                {
+                    Click(form, "BtnInstallClick");
+                    Assert.Equal(1, dialogs.Opened);
+                }
+                Assert.Equal("Bad not installed", Get<StatusStrip>(form, "statusStrip").Items[0].Text);
+                Assert.False(Directory.Exists(Path.Combine(Path.GetDirectoryName(game), "Elsewhere")));
+            }
+        }
+
+        [Fact]
+        public void ARuleWithoutOptionsCannotBeLoaded()
+        {
+            using (MainForm form = Start(NewGame()))
+            {
+                Dialogs dialogs = Load(form, Zip("Broken_1.zip", "AOCUIInstaller.xml", "<install name=\"Broken\"><corefiles/></install>"), Press("OK"));
+                Assert.Equal(2, dialogs.Opened);
+                Assert.Equal("Broken UI could not be loaded", Get<StatusStrip>(form, "statusStrip").Items[0].Text);
+                Assert.False(Get<Button>(form, "btnInstall").Enabled);
+            }
+        }
+
+        [Fact]
         public void WizardChoiceReachesTheInstallAndCancelKeepsIt()
         {
             string game = NewGame();
