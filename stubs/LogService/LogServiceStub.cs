@@ -127,7 +127,9 @@ namespace LogServiceStub
             }
 
             StringBuilder reply = new StringBuilder();
-            using (XmlWriter writer = XmlWriter.Create(reply))
+            XmlWriterSettings settings = new XmlWriterSettings();
+            settings.OmitXmlDeclaration = true;
+            using (XmlWriter writer = XmlWriter.Create(reply, settings))
             {
                 writer.WriteStartElement("soap", "Envelope", "http://schemas.xmlsoap.org/soap/envelope/");
                 writer.WriteStartElement("soap", "Body", "http://schemas.xmlsoap.org/soap/envelope/");
@@ -139,7 +141,7 @@ namespace LogServiceStub
                 writer.WriteEndDocument();
             }
 
-            byte[] body = Encoding.UTF8.GetBytes(reply.ToString().Replace("encoding=\"utf-16\"", "encoding=\"utf-8\""));
+            byte[] body = Encoding.UTF8.GetBytes(reply.ToString());
             context.Response.ContentType = "text/xml; charset=utf-8";
             context.Response.ContentLength64 = body.Length;
             context.Response.OutputStream.Write(body, 0, body.Length);
