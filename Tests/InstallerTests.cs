@@ -26,7 +26,7 @@ namespace AOCUIInstaller.Tests
                 GradientInfoButton plugin = Get<TabPage>(form, "tabPlugins").Controls.OfType<GradientInfoButton>().Single();
                 Assert.Equal("Buff tweaks", plugin.Header);
                 Assert.True(plugin.Enabled);
-                Assert.Contains("LogData\tAOC UI Installer", service.Log);
+                Assert.Matches(@"LogData\tAOC UI Installer\t[^\t]*\t3\.1\.0(\.0)?\r?\n", service.Log);
             }
         }
 
@@ -106,8 +106,7 @@ namespace AOCUIInstaller.Tests
 
                     Click(form, "BtnInstallClick");
                     Assert.NotNull(Read(game, "Data/Gui/Customized/Views/HUD/HUDView.xml"));
-                    // This branch leaves uiFound as it was, so the log names no UI.
-                    Assert.Contains("LogUIInstall\t\tBig", service.Log);
+                    Assert.Contains("LogUIInstall\tRemoteUI_3\tBig", service.Log);
                 }
 
                 // With the service stopped, its error is shown and the auto install is offered.

@@ -334,6 +334,7 @@ namespace AOC_UI_Installer
                     if (XmlFile.Length > 0 && !XmlFile.StartsWith("ERROR"))
                     {
                         XmlUIFile.LoadXml(XmlFile);
+                        this.uiFound = TempFileName;
                         XmlFound = true;
                     }
                 }
