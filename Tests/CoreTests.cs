@@ -13,16 +13,17 @@ namespace AOCUIInstaller.Tests
         public void InstallerXmlLoadsRulesAndLooksUpFoldersAndFiles()
         {
             XmlDocument doc = new XmlDocument();
-            doc.LoadXml("<install><corefiles><corefile path=\"Core\" topath=\"x\"/></corefiles><options index=\"1\">"
+            doc.LoadXml("<install><corefiles><!-- c --><corefile path=\"Core\" topath=\"x\"/></corefiles><options index=\"1\">"
                 + "<option name=\"Small\" path=\"Small\"/><option name=\"Big\" path=\"Big\"/>"
-                + "<optiongroup name=\"G\" description=\"D\"><option name=\"A\" path=\"Opt\\A.xml\"><size sizeindex=\"1\" path=\"p\"/></option></optiongroup>"
-                + "</options></install>");
+                + "<optiongroup name=\"G\" description=\"D\"><!-- c --><option name=\"A\" path=\"Opt\\A.xml\"><!-- c --><size sizeindex=\"1\" path=\"p\"/></option></optiongroup>"
+                + "<optiongroup name=\"NoDescription\"/></options></install>");
             AOCInstallerXml rules = new AOCInstallerXml();
             rules.LoadXml(doc);
 
             Assert.Equal("Unknown UI", rules.UIName);
             Assert.Equal("1.0", rules.Version);
             Assert.Equal(1, rules.DefaultBarIdx);
+            Assert.Single(rules.OptionGroups);
             Assert.Equal(1, rules.OptionGroups[0].options[0].optionPaths[0].sizeIndex);
             Assert.IsType<CoreFile>(rules.ExistsDir("core"));
             Assert.Equal("Big", ((BottomBarSize)rules.ExistsDir("Big")).Name);

@@ -120,7 +120,7 @@ namespace AOC_UI_Installer_Core
 
 			//Load Core
 			this.CoreFiles = new List<CoreFile>();
-			XmlNodeList nodes = Doc.SelectSingleNode("install/corefiles").ChildNodes;
+			XmlNodeList nodes = Doc.SelectSingleNode("install/corefiles").SelectNodes("*");
 			foreach (XmlNode node in nodes)
 			{
 				string path = node.Attributes["path"].Value;
@@ -143,7 +143,11 @@ namespace AOC_UI_Installer_Core
 			{
 				AOCUIOptionGroup newOptionGroup = new AOCUIOptionGroup();
 				newOptionGroup.LoadXml(node);
-				this.OptionGroups.Add(newOptionGroup);
+				// A group that LoadXml skipped (no name or description) is left out.
+				if (newOptionGroup.options != null)
+				{
+					this.OptionGroups.Add(newOptionGroup);
+				}
 			}
 		}
 

@@ -27,8 +27,8 @@ namespace AOC_UI_Installer_Core
             this.optionName = optionNode.Attributes["name"].Value;
             this.optionPaths = new List<AOCUIOptionPath>();
 
-            // Every child node is read as a size path, so a child without sizeindex throws.
-            foreach(XmlNode node in optionNode.ChildNodes){
+            // Every child element is read as a size path, so a child without sizeindex throws.
+            foreach(XmlNode node in optionNode.SelectNodes("*")){
                 AOCUIOptionPath newPath = new AOCUIOptionPath();
                 newPath.LoadXml(node);
                 this.optionPaths.Add(newPath);

@@ -24,7 +24,7 @@ namespace AOC_UI_Installer_Core
                 this.groupName = optionGroupNode.Attributes["name"].Value;
                 this.description = optionGroupNode.Attributes["description"].Value;
 
-                foreach (XmlNode node in optionGroupNode.ChildNodes)
+                foreach (XmlNode node in optionGroupNode.SelectNodes("*"))
                 {
                     AOCUIOption newOption = new AOCUIOption();
                     newOption.LoadXml(node);
