@@ -139,6 +139,7 @@ namespace DrabeVik
                 System.Drawing.Drawing2D.LinearGradientMode.Vertical);
 
             e.Graphics.FillRectangle(brush, descriptionRectangle);
+            brush.Dispose();
             e.Graphics.DrawLine(Pens.DarkGray,
                 0, descriptionRectangle.Bottom - 1,
                 this.Width, descriptionRectangle.Bottom - 1);
@@ -250,14 +251,16 @@ namespace DrabeVik
             if (currentCrumb != null)
             {
                 // The text is inset 5 px on each side and 4 px from the top of the band.
+                Font font = new Font("Verdana", this.Font.Size,FontStyle.Regular);
                 e.Graphics.DrawString(currentCrumb.Description,
-                    new Font("Verdana", this.Font.Size,FontStyle.Regular),
+                    font,
                     Brushes.GhostWhite,
                     new Rectangle(
                         descriptionRectangle.X +5,
                         descriptionRectangle.Y +4,
                         descriptionRectangle.Width - 10,
                         descriptionRectangle.Height - 4));
+                font.Dispose();
             }
         }
 
