@@ -346,7 +346,10 @@ namespace AOC_UI_Installer
 
             if (!XmlFound)
             {
-                if (MessageBox.Show("The selected UI is not suported by this version of AOC Installer\n\nDo you want to try auto install?", "Error", MessageBoxButtons.YesNo, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button3) == DialogResult.Yes)
+                // The earlier UI's rules do not fit the new temp folder, so Install waits for a UI
+                // that has rules.
+                this.btnInstall.Enabled = false;
+                if (MessageBox.Show("The selected UI is not suported by this version of AOC Installer\n\nDo you want to try auto install?", "Error", MessageBoxButtons.YesNo, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1) == DialogResult.Yes)
                 {
                     this.AutoInstall();
                 }
@@ -572,7 +575,8 @@ namespace AOC_UI_Installer
                         if (File.Exists(orgFilePath))
                         {
                             version = this.GetLatestVersion(orgFilePath);
-                            if (SetLatestVersionXml(fi.FullName, version))
+                            // A Default file without a tag has no version to hand on.
+                            if (version.Length > 0 && SetLatestVersionXml(fi.FullName, version))
                             {
                                 filesPatched++;
                             }
@@ -612,8 +616,10 @@ namespace AOC_UI_Installer
                 if (myKey.GetValue("LastInstalledClient") != null)
                 {
                     Properties.Settings.Default.ConanPath = myKey.GetValue("LastInstalledClient").ToString();
+                    myKey.Close();
                     return Properties.Settings.Default.ConanPath;
                 }
+                myKey.Close();
             }
           
             //Check 64 bit
@@ -623,8 +629,10 @@ namespace AOC_UI_Installer
                 if (myKey.GetValue("LastInstalledClient") != null)
                 {
                     Properties.Settings.Default.ConanPath = myKey.GetValue("LastInstalledClient").ToString();
+                    myKey.Close();
                     return Properties.Settings.Default.ConanPath;
                 }
+                myKey.Close();
             }
 
             return "";
@@ -1009,7 +1017,7 @@ namespace AOC_UI_Installer
         {
             if (this.tbUIPath.Text != "")
             {
-                this.openFileDialog.InitialDirectory = Path.GetFullPath(this.tbUIPath.Text);
+                this.openFileDialog.InitialDirectory = Path.GetDirectoryName(Path.GetFullPath(this.tbUIPath.Text));
             }
 
            
