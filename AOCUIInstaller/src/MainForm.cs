@@ -606,7 +606,6 @@ namespace AOC_UI_Installer
                 return Properties.Settings.Default.ConanPath;
             }
 
-            String sValue;
             Microsoft.Win32.RegistryKey myKey;
 
             //Check 32 bit reg
@@ -933,7 +932,7 @@ namespace AOC_UI_Installer
             {
                 if (reader != null)
                 {
-                    ((IDisposable)reader).Dispose();
+                    reader.Dispose();
                 }
             }
         }
@@ -951,10 +950,9 @@ namespace AOC_UI_Installer
             try
             {
                 file = reader.ReadToEnd();
-                newfile = file;
                 reader.Close();
 
-                newfile = System.Text.RegularExpressions.Regex.Replace(newfile, @"\$Change: (?<number>.+?) \$", "$Change: " + version + " $");
+                newfile = Regex.Replace(file, @"\$Change: (?<number>.+?) \$", "$Change: " + version + " $");
 
                 //Check if patched
                 hasVersion = (newfile != file);
@@ -973,7 +971,7 @@ namespace AOC_UI_Installer
             {
                 if (reader != null)
                 {
-                    ((IDisposable)reader).Dispose();
+                    reader.Dispose();
                 }
             }
 

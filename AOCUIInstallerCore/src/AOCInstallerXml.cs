@@ -6,7 +6,7 @@ namespace AOC_UI_Installer_Core
 {
 	public class AOCInstallerXml
 	{
-		private string uIName;
+		private string uiName;
 		private string version;
 		private List<CoreFile> coreFiles;
 		private List<BottomBarSize> sizes;
@@ -15,8 +15,8 @@ namespace AOC_UI_Installer_Core
 
 		public string UIName
 		{
-			get { return uIName; }
-			set { uIName = value; }
+			get { return uiName; }
+			set { uiName = value; }
 		}
 
 		public string Version

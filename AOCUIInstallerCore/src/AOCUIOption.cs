@@ -36,15 +36,15 @@ namespace AOC_UI_Installer_Core
 
             if (optionNode.Attributes["path"] != null)
             {
-                this.path = (optionNode.Attributes["path"].Value);
+                this.path = optionNode.Attributes["path"].Value;
             }
             if (optionNode.Attributes["topath"] != null)
             {
-                this.toPath = (optionNode.Attributes["topath"].Value);
+                this.toPath = optionNode.Attributes["topath"].Value;
             }
             if (optionNode.Attributes["previewpath"] != null)
             {
-                this.previewPath = (optionNode.Attributes["previewpath"].Value);
+                this.previewPath = optionNode.Attributes["previewpath"].Value;
             }
             if (optionNode.Attributes["selected"] != null)
             {

@@ -24,11 +24,11 @@ namespace AOC_UI_Installer_Core
             this.sizeIndex = int.Parse(optionNode.Attributes["sizeindex"].Value);
             if (optionNode.Attributes["path"] != null)
             {
-                this.path = (optionNode.Attributes["path"].Value);
+                this.path = optionNode.Attributes["path"].Value;
             }
             if (optionNode.Attributes["topath"] != null)
             {
-                this.toPath = (optionNode.Attributes["topath"].Value);
+                this.toPath = optionNode.Attributes["topath"].Value;
             }
         }
     }

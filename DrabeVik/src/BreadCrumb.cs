@@ -33,7 +33,7 @@ namespace DrabeVik
         public Crumb AddCrumb( )
         {
             //Generate crumb
-            Crumb crumb = new Crumb((Guid.NewGuid().ToString()));
+            Crumb crumb = new Crumb(Guid.NewGuid().ToString());
             //Add to the tracked crumbs
             crumbs.Add(crumb);
             //Return the crumb

@@ -229,11 +229,10 @@ namespace DrabeVik
                 {
                     label.ForeColor = Color.White;
                 }
-                int X = x;
                 int TextBoxAdjust = (imageWidth / 2 - label.Width / 2);
                 label.Left = (i == 0)
                     ? imageWidth / 2 - label.Width / 2
-                    : X + TextBoxAdjust;
+                    : x + TextBoxAdjust;
 
                 // Center the text vertically
                 label.Top = 8;
